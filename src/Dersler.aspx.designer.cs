@@ -1,0 +1,9 @@
+namespace ExamProject
+{
+    public partial class Dersler
+    {
+        protected global::System.Web.UI.WebControls.HyperLink HyperLink1;
+        protected global::System.Web.UI.WebControls.GridView GridView1;
+        protected global::System.Web.UI.WebControls.EntityDataSource obDersler;
+    }
+}

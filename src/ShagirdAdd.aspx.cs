@@ -1,0 +1,127 @@
+using System;
+using System.Linq;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Data.Entity.Infrastructure;
+using System.Data.SqlClient;
+
+namespace ExamProject
+{
+    public partial class ShagirdAdd : System.Web.UI.Page
+    {
+
+        static Boolean isUpdate = false;
+        static tblShagirdler rowSahgird = null;
+        static ExamCont Contex = null;
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (!IsPostBack)
+            {
+                Contex = new ExamCont();
+                rowSahgird = new tblShagirdler();
+
+
+
+                if (Request.QueryString["ID"] != null)
+                {
+                     isUpdate = true;
+
+                    this.lblTitle.Text = "Şagird məlumatlarının yenilənməsi";
+                    this.btnSubmit.Text = "Yenilə";
+
+                    LoadShagird();
+                }
+                else
+                {
+                    isUpdate = false;
+                }
+            }
+
+        }
+
+        private void LoadShagird()
+        {
+            try
+            {
+                decimal editID = decimal.Parse(Request.QueryString["ID"]);
+
+                rowSahgird = Contex.tblShagirdler.Where(s => s.ShagirdKodu == editID).FirstOrDefault();
+
+                this.ShagirdKodu.Text = rowSahgird.ShagirdKodu.ToString();
+                this.ShagirdKodu.ReadOnly = true;
+                this.ShagirdAdi.Text = rowSahgird.Adi;
+                this.ShagirdSoyadi.Text = rowSahgird.Soyadi;
+                this.SagirdSinifi.SelectedValue = rowSahgird.Sinifi.ToString();
+            }
+            catch (Exception ex)
+            {
+                Response.Redirect("~/Shagird.aspx");
+            }
+        }
+
+        protected void btnSubmit_Click(object sender, EventArgs e)
+        {
+            if (!this.Page.IsValid)
+            {
+                return;
+            }
+
+            try
+            {
+
+                rowSahgird.Adi = this.ShagirdAdi.Text;
+                rowSahgird.Soyadi = this.ShagirdSoyadi.Text;
+                rowSahgird.Sinifi = decimal.Parse(this.SagirdSinifi.SelectedValue);
+
+
+
+
+                if (!isUpdate)
+                {
+                    //Insert 
+                    rowSahgird.ShagirdKodu = decimal.Parse(this.ShagirdKodu.Text);
+                    Contex.tblShagirdler.Add(rowSahgird);
+                    Contex.SaveChanges();
+
+                    lblStatus.Text = "Yeni şagird bazaya əlavə olundu.";
+                    lblStatus.CssClass = "success";
+                    lblStatus.Visible = true;
+
+                }
+                else
+                {
+                    //Update
+                    Contex.SaveChanges();
+
+                    lblStatus.Text = "Şagird məlumatları yeniləndi.";
+                    lblStatus.CssClass = "success";
+                    lblStatus.Visible = true;
+                }
+            }
+            catch (DbUpdateException eX)
+            {
+                var sqlException = eX.InnerException.InnerException as SqlException;
+
+                if (sqlException.Number == 2627)
+                {
+                    this.lblStatus.Text = "Daxil etdiyiniz şagird kodu artıq istifadə olunur. Başqa kod daxil edin!";
+                    this.lblStatus.CssClass = "error";
+                    this.lblStatus.Visible = true;
+                }
+            }
+            catch (Exception ex)
+            {
+                this.lblStatus.Text = "Əlavə etmə zamanı səhv oldu<br> <span style='font-size:8px;'>" + HttpUtility.HtmlEncode(ex.Message) + "</span>";
+                this.lblStatus.CssClass = "error";
+                this.lblStatus.Visible = true;
+
+            }
+        }
+
+        protected void SagirdSinifi_SelectedIndexChanged(object sender, EventArgs e)
+        {
+
+        }
+    }
+}
