@@ -4,7 +4,7 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Data.Entity.Infrastructure;
-using System.Data.SqlClient;
+using System.Data.SQLite;
 
 namespace ExamProject
 {
@@ -102,9 +102,9 @@ namespace ExamProject
             }
             catch (DbUpdateException eX)
             {
-                var sqlException = eX.InnerException.InnerException as SqlException;
+                var sqlException = eX.InnerException.InnerException as SQLiteException;
 
-                if (sqlException.Number == 2627)
+                if (sqlException.ResultCode == SQLiteErrorCode.Constraint)
                 {
                     this.lblStatus.Text = "Daxil etdiyiniz şagird kodu artıq istifadə olunur. Başqa kod daxil edin!";
                     this.lblStatus.CssClass = "error";
