@@ -43,13 +43,13 @@ namespace ExamProject
             try
             {
 
-                DersKodu.DataBind();
-                SagirdNo.DataBind();
-
                 int editID = int.Parse(Request.QueryString["ID"]);
                 rowImtahan = Contex.tblImtahan.Where(i => i.ID == editID).FirstOrDefault();
                 DersKodu.SelectedValue = rowImtahan.DersKodu;
                 SagirdNo.SelectedValue = rowImtahan.ShagirdKodu.ToString();
+
+                DersKodu.DataBind();
+                SagirdNo.DataBind();
                 Tarix.Text = rowImtahan.Tarix.ToString("yyyy-MM-dd");
                 Qiymet.SelectedValue = rowImtahan.Qiymet.ToString();
 
