@@ -11,9 +11,11 @@ public class HomeTests(Site site)
         string page = site.Get("Default.aspx");
 
         Assert.Contains("id=\"ctl00_Menu1\"", page);
-        Assert.Contains("href=\"Default.aspx\">Ana səhifə</a>", page);
-        Assert.Contains("href=\"Shagird.aspx\">Şagirdlər</a>", page);
-        Assert.Contains("href=\"Dersler.aspx\">Dərslər</a>", page);
-        Assert.Contains("href=\"Qiymetlendir.aspx\">Qiymətləndirmə</a>", page);
+        Assert.Matches("href=\"Default.aspx\"[^>]*>Ana səhifə</a>", page);
+        Assert.Matches("href=\"Shagird.aspx\"[^>]*>Şagirdlər</a>", page);
+        Assert.Matches("href=\"Dersler.aspx\"[^>]*>Dərslər</a>", page);
+        Assert.Matches("href=\"Qiymetlendir.aspx\"[^>]*>Qiymətləndirmə</a>", page);
+        // Mono's ASP.NET AJAX scripts drop Sys.WebForms.Menu, and its call would stop every postback in a browser.
+        Assert.DoesNotContain("Sys.WebForms.Menu", page);
     }
 }
