@@ -12,14 +12,14 @@ namespace ExamProject
     {
 
         static Boolean isUpdate = false;
-        static tblShagirdler rowSahgird = null;
+        static tblShagirdler rowShagird = null;
         static ExamCont Contex = null;
         protected void Page_Load(object sender, EventArgs e)
         {
             if (!IsPostBack)
             {
                 Contex = new ExamCont();
-                rowSahgird = new tblShagirdler();
+                rowShagird = new tblShagirdler();
 
 
 
@@ -46,13 +46,13 @@ namespace ExamProject
             {
                 decimal editID = decimal.Parse(Request.QueryString["ID"]);
 
-                rowSahgird = Contex.tblShagirdler.Where(s => s.ShagirdKodu == editID).FirstOrDefault();
+                rowShagird = Contex.tblShagirdler.Where(s => s.ShagirdKodu == editID).FirstOrDefault();
 
-                this.ShagirdKodu.Text = rowSahgird.ShagirdKodu.ToString();
+                this.ShagirdKodu.Text = rowShagird.ShagirdKodu.ToString();
                 this.ShagirdKodu.ReadOnly = true;
-                this.ShagirdAdi.Text = rowSahgird.Adi;
-                this.ShagirdSoyadi.Text = rowSahgird.Soyadi;
-                this.SagirdSinifi.SelectedValue = rowSahgird.Sinifi.ToString();
+                this.ShagirdAdi.Text = rowShagird.Adi;
+                this.ShagirdSoyadi.Text = rowShagird.Soyadi;
+                this.SagirdSinifi.SelectedValue = rowShagird.Sinifi.ToString();
             }
             catch (Exception ex)
             {
@@ -70,9 +70,9 @@ namespace ExamProject
             try
             {
 
-                rowSahgird.Adi = this.ShagirdAdi.Text;
-                rowSahgird.Soyadi = this.ShagirdSoyadi.Text;
-                rowSahgird.Sinifi = decimal.Parse(this.SagirdSinifi.SelectedValue);
+                rowShagird.Adi = this.ShagirdAdi.Text;
+                rowShagird.Soyadi = this.ShagirdSoyadi.Text;
+                rowShagird.Sinifi = decimal.Parse(this.SagirdSinifi.SelectedValue);
 
 
 
@@ -80,8 +80,8 @@ namespace ExamProject
                 if (!isUpdate)
                 {
                     //Insert 
-                    rowSahgird.ShagirdKodu = decimal.Parse(this.ShagirdKodu.Text);
-                    Contex.tblShagirdler.Add(rowSahgird);
+                    rowShagird.ShagirdKodu = decimal.Parse(this.ShagirdKodu.Text);
+                    Contex.tblShagirdler.Add(rowShagird);
                     Contex.SaveChanges();
 
                     lblStatus.Text = "Yeni şagird bazaya əlavə olundu.";
