@@ -45,7 +45,7 @@ namespace ExamProject
 
                 rowDersler = Contex.tblDersler.Where(s => s.DersKodu == editValue).FirstOrDefault();
 
-                this.DersKodu.Text = rowDersler.DersKodu.ToString();
+                this.DersKodu.Text = rowDersler.DersKodu;
                 this.DersKodu.ReadOnly = true;
                 this.DersAdi.Text = rowDersler.DersAdi;
                 this.DersSinif.SelectedValue = rowDersler.Sinifi.ToString();
