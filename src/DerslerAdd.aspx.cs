@@ -11,14 +11,14 @@ namespace ExamProject
     public partial class DerslerAdd : System.Web.UI.Page
     {
 
-        static tblDersler rowDersler = null;
-        static ExamCont Contex = null;
-        static Boolean isUpdate = false;
+        tblDersler rowDersler = null;
+        ExamCont Contex = null;
+        Boolean isUpdate = false;
         protected void Page_Load(object sender, EventArgs e)
         {
+            Contex = new ExamCont();
             if (!IsPostBack)
             {
-                Contex = new ExamCont();
                 rowDersler = new tblDersler();
 
                 if (Request.QueryString["ID"] != null)
@@ -34,6 +34,11 @@ namespace ExamProject
                 {
                     isUpdate = false;
                 }
+            }
+            else
+            {
+                isUpdate = Request.QueryString["ID"] != null;
+                rowDersler = isUpdate ? Contex.tblDersler.Find(Request.QueryString["ID"]) : new tblDersler();
             }
         }
 

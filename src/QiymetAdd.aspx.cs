@@ -9,17 +9,17 @@ namespace ExamProject
     public partial class QiymetAdd : System.Web.UI.Page
     {
 
-        static ExamCont Contex = null;
-        static tblDersler rowDersler = null;
-        static tblShagirdler rowShagirdler = null;
-        static tblImtahan rowImtahan = null;
-        static Boolean isUpdate = false;
+        ExamCont Contex = null;
+        tblDersler rowDersler = null;
+        tblShagirdler rowShagirdler = null;
+        tblImtahan rowImtahan = null;
+        Boolean isUpdate = false;
         protected void Page_Load(object sender, EventArgs e)
         {
 
+            Contex = new ExamCont();
             if (!IsPostBack)
             {
-                Contex = new ExamCont();
                 rowImtahan = new tblImtahan();
                 Tarix.Text = DateTime.Now.ToString("yyyy-MM-dd");
                 if (Request.QueryString["ID"] != null)
@@ -35,6 +35,11 @@ namespace ExamProject
                 {
                     isUpdate = false;
                 }
+            }
+            else
+            {
+                isUpdate = Request.QueryString["ID"] != null;
+                rowImtahan = isUpdate ? Contex.tblImtahan.Find(int.Parse(Request.QueryString["ID"])) : new tblImtahan();
             }
         }
 

@@ -11,14 +11,14 @@ namespace ExamProject
     public partial class ShagirdAdd : System.Web.UI.Page
     {
 
-        static Boolean isUpdate = false;
-        static tblShagirdler rowShagird = null;
-        static ExamCont Contex = null;
+        Boolean isUpdate = false;
+        tblShagirdler rowShagird = null;
+        ExamCont Contex = null;
         protected void Page_Load(object sender, EventArgs e)
         {
+            Contex = new ExamCont();
             if (!IsPostBack)
             {
-                Contex = new ExamCont();
                 rowShagird = new tblShagirdler();
 
 
@@ -36,6 +36,11 @@ namespace ExamProject
                 {
                     isUpdate = false;
                 }
+            }
+            else
+            {
+                isUpdate = Request.QueryString["ID"] != null;
+                rowShagird = isUpdate ? Contex.tblShagirdler.Find(decimal.Parse(Request.QueryString["ID"])) : new tblShagirdler();
             }
 
         }

@@ -50,6 +50,7 @@ public class GradeTests
         Assert.Contains("<option selected=\"selected\" value=\"1111\">", page);
         Assert.Contains("value=\"2026-12-01\"", page);
         Assert.Contains("<option selected=\"selected\" value=\"4\">", page);
+        site.Get("QiymetAdd.aspx"); // another user opens the form meanwhile
 
         Assert.Contains("Qiymətləndirmə məlumatları yeniləndi", site.Post("QiymetAdd.aspx?ID=" + id, page, ("Qiymet", "5"), ("btnSubmit", "Yenilə")));
         Assert.Contains($"<td>{id}</td><td>FIZ11</td><td>1111</td><td>01.12.2026</td><td>5</td>", site.Get("Qiymetlendir.aspx"));

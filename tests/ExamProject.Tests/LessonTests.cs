@@ -12,7 +12,9 @@ public class LessonTests(Site site)
     [Fact]
     public void AddedLessonShowsInTheList()
     {
-        Assert.Contains("Yeni dərs bazaya əlavə olundu.", Add("TAR10", "Tarix"));
+        string added = Add("TAR10", "Tarix");
+        Assert.Contains("Yeni dərs bazaya əlavə olundu.", added);
+        Assert.Contains("Yeni dərs bazaya əlavə olundu.", site.Post("DerslerAdd.aspx", added, ("DersKodu", "BIO10"), ("btnSubmit", "Əlavə et")));
 
         Assert.Contains("<td>TAR10</td><td>Tarix</td><td>10</td><td>Aynur</td><td>Əliyeva</td><td><a href=\"DerslerAdd.aspx?ID=TAR10\">", site.Get("Dersler.aspx"));
     }
@@ -32,6 +34,7 @@ public class LessonTests(Site site)
         string page = site.Get("DerslerAdd.aspx?ID=EDB10");
         Assert.Contains("value=\"EDB10\" readonly=\"ReadOnly\"", page);
         Assert.Contains("value=\"Ədəbiyyat\"", page);
+        site.Get("DerslerAdd.aspx"); // another user opens the form meanwhile
 
         Assert.Contains("Dərs haqqında məlumat yeniləndi.", site.Post("DerslerAdd.aspx?ID=EDB10", page, ("DersAdi", "Dil"), ("btnSubmit", "Yenilə")));
         Assert.Contains("<td>EDB10</td><td>Dil</td>", site.Get("Dersler.aspx"));

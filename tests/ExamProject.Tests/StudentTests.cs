@@ -12,7 +12,9 @@ public class StudentTests(Site site)
     [Fact]
     public void AddedStudentShowsInTheList()
     {
-        Assert.Contains("Yeni şagird bazaya əlavə olundu.", Add("101", "Əli"));
+        string added = Add("101", "Əli");
+        Assert.Contains("Yeni şagird bazaya əlavə olundu.", added);
+        Assert.Contains("Yeni şagird bazaya əlavə olundu.", site.Post("ShagirdAdd.aspx", added, ("ShagirdKodu", "105"), ("btnSubmit", "Əlavə et")));
 
         Assert.Contains("<td>101</td><td>Əli</td><td>Məmmədov</td><td>5</td><td><a href=\"ShagirdAdd.aspx?ID=101\">", site.Get("Shagird.aspx"));
     }
@@ -40,6 +42,7 @@ public class StudentTests(Site site)
         string page = site.Get("ShagirdAdd.aspx?ID=104");
         Assert.Contains("value=\"104\" readonly=\"ReadOnly\"", page);
         Assert.Contains("value=\"Samir\"", page);
+        site.Get("ShagirdAdd.aspx"); // another user opens the form meanwhile
 
         Assert.Contains("Şagird məlumatları yeniləndi.", site.Post("ShagirdAdd.aspx?ID=104", page, ("ShagirdAdi", "Səmid"), ("btnSubmit", "Yenilə")));
         Assert.Contains("<td>104</td><td>Səmid</td>", site.Get("Shagird.aspx"));
