@@ -106,11 +106,17 @@ namespace ExamProject
             }
             catch (DbUpdateException eX)
             {
-                var sqlException = eX.InnerException.InnerException as SQLiteException;
+                var sqlException = eX.GetBaseException() as SQLiteException;
 
-                if (sqlException.ResultCode == SQLiteErrorCode.Constraint)
+                if (sqlException != null && sqlException.ResultCode == SQLiteErrorCode.Constraint)
                 {
                     this.lblStatus.Text = "Daxil etdiyiniz şagird kodu artıq istifadə olunur. Başqa kod daxil edin!";
+                    this.lblStatus.CssClass = "error";
+                    this.lblStatus.Visible = true;
+                }
+                else
+                {
+                    this.lblStatus.Text = "Əlavə etmə zamanı səhv oldu<br> <span style='font-size:8px;'>" + HttpUtility.HtmlEncode(eX.GetBaseException().Message) + "</span>";
                     this.lblStatus.CssClass = "error";
                     this.lblStatus.Visible = true;
                 }
