@@ -69,12 +69,21 @@ namespace ExamProject
         protected void DersKodu_SelectedIndexChanged(object sender, EventArgs e)
         {
             rowDersler = Contex.tblDersler.Where(s => s.DersKodu == this.DersKodu.SelectedValue).FirstOrDefault();
+            if (rowDersler == null)
+            {
+                return;
+            }
             this.DersInfo.Text = "<strong>Dərs adı :</strong> " + HttpUtility.HtmlEncode(rowDersler.DersAdi) + "<br> <strong>Müəllim adı: </strong>" + HttpUtility.HtmlEncode(rowDersler.MuellimAd) + " <br> <strong>Müəllim soyad:</strong>" + HttpUtility.HtmlEncode(rowDersler.MuellimSoyad) +"<br> <strong>Sinif:</strong> " + rowDersler.Sinifi;
             objShagirdKodu.WhereParameters["Sinifi"].DefaultValue = rowDersler.Sinifi.ToString();
         }
 
         protected void SagirdNo_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (SagirdNo.SelectedValue == "")
+            {
+                this.ShagirdInfo.Text = "";
+                return;
+            }
             var Nomre = decimal.Parse(SagirdNo.SelectedValue);
             rowShagirdler = Contex.tblShagirdler.Where(u => u.ShagirdKodu == Nomre).FirstOrDefault();
             this.ShagirdInfo.Text = "<strong>Şagirdin adı :</strong> " + HttpUtility.HtmlEncode(rowShagirdler.Adi) + "<br> <strong>Şagirdin soyadı: </strong>" + HttpUtility.HtmlEncode(rowShagirdler.Soyadi) + " <br> <strong>Sinif:</strong>" + rowShagirdler.Sinifi;

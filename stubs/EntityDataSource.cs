@@ -71,7 +71,8 @@ namespace System.Web.UI.WebControls
                         query += " WHERE " + owner.Where;
                     }
                     IOrderedDictionary values = owner.WhereParameters.GetValues(HttpContext.Current, owner);
-                    ObjectParameter[] parameters = values.Keys.Cast<string>().Select(name => new ObjectParameter(name, values[name])).ToArray();
+                    ObjectParameter[] parameters = values.Keys.Cast<string>().Select(name => values[name] != null ? new ObjectParameter(name, values[name])
+                        : new ObjectParameter(name, Type.GetType("System." + owner.WhereParameters[name].Type))).ToArray();
                     var result = (IEnumerable)typeof(ObjectContext).GetMethod("CreateQuery").MakeGenericMethod(entityType)
                         .Invoke(objectContext, new object[] { query, parameters });
                     return result.Cast<object>().ToList();

@@ -4,7 +4,6 @@ using Xunit;
 namespace ExamProject.Tests;
 
 // Two lessons of different classes (10 and 11) with a student in each; QiymetAdd's first lesson is never FIZ11.
-// QiymetAdd needs a student in its first lesson's class, so LessonTests' lessons are of class 10 too.
 [Collection("Site")]
 public class GradeTests
 {
@@ -54,6 +53,17 @@ public class GradeTests
 
         Assert.Contains("Qiymətləndirmə məlumatları yeniləndi", site.Post("QiymetAdd.aspx?ID=" + id, page, ("Qiymet", "5"), ("btnSubmit", "Yenilə")));
         Assert.Contains($"<td>{id}</td><td>FIZ11</td><td>1111</td><td>01.12.2026</td><td>5</td>", site.Get("Qiymetlendir.aspx"));
+    }
+
+    [Fact]
+    public void LessonOfAClassWithNoStudentsListsNone()
+    {
+        site.Post("DerslerAdd.aspx", site.Get("DerslerAdd.aspx"), ("DersKodu", "KIM9"), ("DersAdi", "Kimya"), ("DersSinif", "9"),
+            ("DersMuellimAdi", "Rəşad"), ("DersMuellimSoyadi", "Quliyev"), ("btnSubmit", "Əlavə et"));
+        string page = site.Post("QiymetAdd.aspx", site.Get("QiymetAdd.aspx"), ("__EVENTTARGET", "DersKodu"), ("DersKodu", "KIM9"));
+
+        Assert.Contains("Kimya", page);
+        Assert.DoesNotContain("Şagirdin adı", page);
     }
 
     [Fact]
