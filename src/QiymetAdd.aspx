@@ -29,6 +29,7 @@
         Tarix:
         <asp:TextBox ID="Tarix" runat="server"></asp:TextBox>
         <asp:RequiredFieldValidator ID="SinifValid0" runat="server" ControlToValidate="Tarix" ErrorMessage="Tarixi daxil edin"></asp:RequiredFieldValidator>
+        <asp:CompareValidator ID="TarixValid" runat="server" ControlToValidate="Tarix" ErrorMessage="Tarixi düzgün daxil edin" Operator="DataTypeCheck" Type="Date"></asp:CompareValidator>
     </p>
     <p>
         Qiymət:

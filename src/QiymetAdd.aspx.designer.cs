@@ -14,6 +14,7 @@ namespace ExamProject
         protected global::System.Web.UI.WebControls.Label ShagirdInfo;
         protected global::System.Web.UI.WebControls.TextBox Tarix;
         protected global::System.Web.UI.WebControls.RequiredFieldValidator SinifValid0;
+        protected global::System.Web.UI.WebControls.CompareValidator TarixValid;
         protected global::System.Web.UI.WebControls.DropDownList Qiymet;
         protected global::System.Web.UI.WebControls.RequiredFieldValidator SinifValid;
         protected global::System.Web.UI.WebControls.Button btnSubmit;
